@@ -1656,7 +1656,7 @@ namespace LANNOTRA
             lstAbout.Items.Add( ioConfig.assemName + ".dll Version :" + ioConfig.assemVer );
 
             if( gIO.isRemote )
-            lstAbout.Items.Add( iniCtrl.assemName + ".dll Version :" + iniCtrl.assemName );
+            lstAbout.Items.Add( iniCtrl.assemName + ".dll Version :" + iniCtrl.assemVer );
         }
 
         private void ReadVWSensor(object sender, System.EventArgs e){

@@ -1,9 +1,4 @@
 using System;
-using Utility;
-using Protocol;
-using ConfigCtrl;
-using iniComment;
-using IOModule;
 using System.Windows.Forms;
 
 namespace LANNOTRA
