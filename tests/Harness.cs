@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Reflection;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -59,16 +60,16 @@ namespace LANNOTRA.Tests
 
         public void Dispose(){
             if( !process.HasExited ) process.Kill();
-            process.WaitForExit();
+            process.WaitForExit( 5000 );
         }
     }
 
     public static class Wait
     {
-        public static void Until( Func<bool> condition ){
+        public static void Until( Func<bool> condition, string what = "timed out waiting" ){
             DateTime end = DateTime.Now.AddSeconds( 15 );
             while( !condition() ){
-                Assert.True( DateTime.Now < end, "timed out waiting" );
+                Assert.True( DateTime.Now < end, what );
                 Thread.Sleep( 20 );
             }
         }
@@ -84,8 +85,11 @@ namespace LANNOTRA.Tests
 
         public Window( CIO io, bool offline ){
             thread = new Thread( () => new VW().Execute( io, offline ) );
+            thread.IsBackground = true;
             thread.Start();
-            Wait.Until( () => ( form = OpenForms().OfType<UI_VW>().FirstOrDefault() ) != null && Form.ActiveForm == form );
+            // the form acts on events once it has been activated
+            FieldInfo activated = typeof( UI_VW ).GetField( "activated", BindingFlags.NonPublic | BindingFlags.Instance );
+            Wait.Until( () => ( form = OpenForms().OfType<UI_VW>().FirstOrDefault() ) != null && (bool)activated.GetValue( form ) );
         }
 
         private static Form[] OpenForms(){
@@ -106,10 +110,13 @@ namespace LANNOTRA.Tests
         }
 
         /// <summary>
-        /// Run a without waiting, for what opens a message box
+        /// Run a without waiting, for what opens a message box; the function returned tells when
+        /// a is done
         /// </summary>
-        public void Post( Action a ){
-            form.BeginInvoke( a );
+        public Func<bool> Post( Action a ){
+            bool done = false;
+            form.BeginInvoke( (Action)( () => { a(); done = true; } ) );
+            return () => done;
         }
 
         public T Get<T>( string name ) where T : Control {
@@ -121,13 +128,19 @@ namespace LANNOTRA.Tests
         }
 
         /// <summary>
-        /// Bring the tab page forward and click the button on it, as a user does
+        /// Bring the tab page forward and click the button on it, as a user does; returns once the
+        /// click is handled or has opened a message box
         /// </summary>
         public void Click( string page, string button ){
-            Do( () => {
+            Func<bool> done = Post( () => {
                 Get<TabControl>( "tabVW" ).SelectedTab = Get<TabPage>( page );
                 Get<Button>( button ).PerformClick();
             } );
+            Wait.Until( () => done() || OpenBox() != null );
+        }
+
+        private static Form OpenBox(){
+            return OpenForms().FirstOrDefault( f => !( f is UI_VW ) && f.Visible );
         }
 
         /// <summary>
@@ -135,11 +148,34 @@ namespace LANNOTRA.Tests
         /// </summary>
         public string Box(){
             Form box = null;
-            Wait.Until( () => ( box = OpenForms().FirstOrDefault( f => !( f is UI_VW ) && f.Visible ) ) != null );
+            Wait.Until( () => ( box = OpenBox() ) != null, "no message box" );
             string caption = (string)box.Invoke( (Func<string>)( () => box.Text ) );
-            box.Invoke( (Action)box.Close );
-            Wait.Until( () => !OpenForms().Contains( box ) );
+            // a box closed before its dialog loop has started stays open: close it again
+            for( int tries = 0; OpenForms().Contains( box ); tries++ ){
+                Assert.True( tries < 50, "the message box stays" );
+                box.Invoke( (Action)box.Close );
+                Thread.Sleep( 200 );
+            }
             return caption;
+        }
+
+        /// <summary>
+        /// Run a, close the message box it opens and give its caption once a is done
+        /// </summary>
+        public string Box( Action a ){
+            Func<bool> done = Post( a );
+            string caption = Box();
+            Wait.Until( done );
+            return caption;
+        }
+
+        /// <summary>
+        /// Remove the language files, as on a machine where the form never ran
+        /// </summary>
+        public static string ClearLanguage(){
+            string dir = Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "language" );
+            if( Directory.Exists( dir ) ) Directory.Delete( dir, true );
+            return dir;
         }
 
         /// <summary>
@@ -150,8 +186,9 @@ namespace LANNOTRA.Tests
         }
 
         public void Dispose(){
-            if( thread.IsAlive ) Do( form.Close );
-            thread.Join();
+            // a message box left open by a failed test keeps the form from closing
+            if( thread.IsAlive ) Post( form.Close );
+            thread.Join( 5000 );
         }
     }
 }

@@ -29,25 +29,21 @@ namespace LANNOTRA
         public ConfigCtrl( CIO io, bool ifOffline, bool supportParity, bool supportDelay,
             bool supportModbusEngineer, bool supportModuleTypeCode ){
             gIO = io;
-            lbTypeCode.Name = "lbTypeCode";
-            lbTypeCode.Text = "Type Code (hex)";
-            lbTypeCode.Location = new Point( 10, 20 );
-            lbTypeCode.Size = new Size( 110, 20 );
-            txtTypeCode.Name = "txtTypeCode";
-            txtTypeCode.Location = new Point( 120, 18 );
-            txtTypeCode.Size = new Size( 60, 23 );
-            lbDataFormat.Name = "lbDataFormat";
-            lbDataFormat.Text = "Data Format (hex)";
-            lbDataFormat.Location = new Point( 10, 50 );
-            lbDataFormat.Size = new Size( 110, 20 );
-            txtDataFormat.Name = "txtDataFormat";
-            txtDataFormat.Location = new Point( 120, 48 );
-            txtDataFormat.Size = new Size( 60, 23 );
-            Controls.Add( lbTypeCode );
-            Controls.Add( txtTypeCode );
-            Controls.Add( lbDataFormat );
-            Controls.Add( txtDataFormat );
+            AddField( lbTypeCode, "lbTypeCode", "Type Code (hex)", txtTypeCode, "txtTypeCode", 20 );
+            AddField( lbDataFormat, "lbDataFormat", "Data Format (hex)", txtDataFormat, "txtDataFormat", 50 );
             Size = new Size( 300, 80 );
+        }
+
+        private void AddField( Label label, string labelName, string text, TextBox box, string boxName, int top ){
+            label.Name = labelName;
+            label.Text = text;
+            label.Location = new Point( 10, top );
+            label.Size = new Size( 110, 20 );
+            box.Name = boxName;
+            box.Location = new Point( 120, top - 2 );
+            box.Size = new Size( 60, 23 );
+            Controls.Add( label );
+            Controls.Add( box );
         }
 
         /// <summary>

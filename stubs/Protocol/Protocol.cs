@@ -40,9 +40,7 @@ namespace LANNOTRA
         }
 
         public static short GetVW_TriggerTime( CIO io, ref CmdDebug cmd, ref short triggerTime ){
-            short err = Send( io, ref cmd, "TRIGGER" );
-            if( err == 0 ) triggerTime = short.Parse( cmd.rec.Substring( 3 ) );
-            return err;
+            return Get( io, ref cmd, "TRIGGER", ref triggerTime );
         }
 
         public static short SetVW_FreqIndex( CIO io, ref CmdDebug cmd, short freqIndex ){
@@ -50,9 +48,7 @@ namespace LANNOTRA
         }
 
         public static short GetVW_FreqIndex( CIO io, ref CmdDebug cmd, ref short freqIndex ){
-            short err = Send( io, ref cmd, "FREQ" );
-            if( err == 0 ) freqIndex = short.Parse( cmd.rec.Substring( 3 ) );
-            return err;
+            return Get( io, ref cmd, "FREQ", ref freqIndex );
         }
 
         public static short GetVW_Board_Ch_Freq( CIO io, ref CmdDebug cmd, short bIndex, short cIndex, ref float freq ){
@@ -69,6 +65,15 @@ namespace LANNOTRA
 
         public static short GetVW_Board_Ch_Registor( CIO io, ref CmdDebug cmd, short bIndex, short cIndex, ref float ohm ){
             return Read( io, ref cmd, "OHM", bIndex, cIndex, ref ohm );
+        }
+
+        /// <summary>
+        /// Read one setting of the module; value is left as it is unless the module answers
+        /// </summary>
+        private static short Get( CIO io, ref CmdDebug cmd, string setting, ref short value ){
+            short err = Send( io, ref cmd, setting );
+            if( err == 0 ) value = short.Parse( cmd.rec.Substring( 3 ) );
+            return err;
         }
 
         /// <summary>
