@@ -1655,7 +1655,7 @@ namespace LANNOTRA
             //Load the version of ConfigUI library
             lstAbout.Items.Add( ioConfig.assemName + ".dll Version :" + ioConfig.assemVer );
 
-            if( gIO.isRemote )
+            if( gIO.isRemote && iniCtrl != null )
             lstAbout.Items.Add( iniCtrl.assemName + ".dll Version :" + iniCtrl.assemVer );
         }
 
@@ -1764,10 +1764,14 @@ namespace LANNOTRA
             boardIndex = (short)cboVWAddress.SelectedIndex;
         }
         private void btnSetting_Click(object sender, System.EventArgs e){     
-            // txtTimeout must hold a whole number that fits a short. This conversion sits before
-            // the try, so any other text throws out of the handler. Zero or a negative value makes
-            // the Interval assignment below throw.
-            timerInterval = System.Convert.ToInt16( txtTimeout.Text );
+            // txtTimeout must hold a whole number from 1 to 32767; other text gets a warning and
+            // nothing is written.
+            short interval;
+            if( !short.TryParse( txtTimeout.Text, out interval ) || interval <= 0 ){
+                MessageBox.Show( "Please Enter Timeout From 1 To 32767", "Warnning" );
+                return;
+            }
+            timerInterval = interval;
             timer1.Interval = timerInterval;
             // The trigger and frequency writes go first, then UpdateModuleConfig sends the rest of
             // the configuration. A nonzero result stops any read in progress and closes the form.
@@ -1782,9 +1786,9 @@ namespace LANNOTRA
                     runFlag = false;
                     base.Close();
                 }
-                // Remote modules also push the configuration through iniCtrl after the module
-                // update.
-                if( gIO.isRemote ) iniCtrl.ToRemote();
+                // Remote modules also push the configuration through iniCtrl after a successful
+                // module update; ru87K modules have no iniCtrl.
+                else if( gIO.isRemote && iniCtrl != null ) iniCtrl.ToRemote();
             }
             catch (Exception e2){
                 EventCenter.Raise( e2.Message, "Show type code error" );

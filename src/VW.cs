@@ -9,14 +9,13 @@ namespace LANNOTRA
         {
             try
             {
-                UI_VW f = new UI_VW(io, ifOffline);
-                if (f.ShowDialog() == DialogResult.OK)
+                using (UI_VW f = new UI_VW(io, ifOffline))
                 {
-                    f.Text = io.module.ID + "====[" + io.module.Firmware + "]";
+                    if (f.ShowDialog() == DialogResult.OK)
+                    {
+                        f.Text = io.module.ID + "====[" + io.module.Firmware + "]";
+                    }
                 }
-                // Dispose runs only when ShowDialog returns without throwing; an exception skips
-                // it and goes straight to the catch.
-                f.Dispose();
             }
             catch (Exception e)
             {

@@ -139,7 +139,7 @@ namespace LANNOTRA.Tests
             Wait.Until( () => done() || OpenBox() != null );
         }
 
-        private static Form OpenBox(){
+        public static Form OpenBox(){
             return OpenForms().FirstOrDefault( f => !( f is UI_VW ) && f.Visible );
         }
 

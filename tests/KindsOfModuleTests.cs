@@ -63,6 +63,20 @@ namespace LANNOTRA.Tests
                     Assert.Null( IniComment( w ) );
                 }
 
+                // remote and ru87K: no ini comment, yet the form loads and writes its configuration
+                io = board.Connect();
+                io.isRemote = true;
+                io.module.ru87K = true;
+                using( Window w = new Window( io, false ) ){
+                    Assert.Null( IniComment( w ) );
+                    Assert.Equal( "3000", w.Text( "txtTimeout" ) );
+                    Assert.Equal( 5, w.On( () => w.Get<ListBox>( "lstAbout" ).Items.Count ) );
+                    w.Do( () => w.Get<TextBox>( "txtTypeCode" ).Text = "2B" );
+                    w.Click( "tbConfiguration", "btnSetting" );
+                    Assert.Null( Window.OpenBox() );
+                    board.Heard( "CONFIG 2B 00 40 => OK" );
+                }
+
                 // auto-configured: locked while online only
                 io = board.Connect();
                 io.module.autoConfig = true;

@@ -13,11 +13,16 @@ namespace LANNOTRA.Tests
             using( Board board = new Board() )
             using( Window w = new Window( board.Connect(), false ) ){
                 w.Do( () => {
-                    w.Get<TextBox>( "txtTimeout" ).Text = "200";
+                    w.Get<TextBox>( "txtTimeout" ).Text = "0";
                     w.Get<ComboBox>( "cboVWFreq" ).SelectedIndex = 2;
                     w.Get<ComboBox>( "cboVWTrigger" ).SelectedIndex = 9;
                     w.Get<TextBox>( "txtTypeCode" ).Text = "1A";
                 } );
+                // a Timeout that is no whole number from 1 to 32767 is refused, and nothing is written
+                w.Click( "tbConfiguration", "btnSetting" );
+                Assert.Equal( "Warnning", w.Box() );
+                Assert.DoesNotContain( "FREQ 2 => OK", board.Lines() );
+                w.Do( () => w.Get<TextBox>( "txtTimeout" ).Text = "200" );
                 w.Click( "tbConfiguration", "btnSetting" );
                 board.Heard( "CONFIG 1A 00 40 => OK" );
                 Assert.Equal( new string[]{ "FREQ 2 => OK", "TRIGGER 9 => OK", "FREQ => OK 2", "TRIGGER => OK 9", "CONFIG 1A 00 40 => OK" },
