@@ -1355,8 +1355,8 @@ namespace LANNOTRA
         /// </summary>
         private bool runFlag = false;
 
-        byte useTT = (byte)0;
-        byte useFF = (byte)0;
+        byte useTT = 0;
+        byte useFF = 0;
 
         /// <summary>
         /// format string for display
@@ -1452,7 +1452,7 @@ namespace LANNOTRA
                 this.tabVW.TabPages[0].Controls.Add( ioConfig );
 
                 //remove Event log option 
-                if( gIO.ifDebug == (byte)0 ){
+                if( gIO.ifDebug == 0 ){
                     // Without debug mode the Event Log tab is removed. The page is found by name,
                     // and tbEvent is always added in InitializeComponent, so the loop stops before
                     // i reaches the page count.
@@ -1522,7 +1522,6 @@ namespace LANNOTRA
 
         public short SetTriggerTime( short triggerTime ){
             short err   = -1;
-            string id   = gIO.module.ID;
             CmdDebug cmd = new CmdDebug( "SetVW_TriggerTime" );
             
             err = VWProtocol.SetVW_TriggerTime( gIO, ref cmd, triggerTime );
@@ -1531,7 +1530,6 @@ namespace LANNOTRA
 
         public short GetTriggerTime( ref short triggerTime ){
             short err   = -1;
-            string id   = gIO.module.ID;
             CmdDebug cmd = new CmdDebug( "GetVW_TriggerTime" );
 
             try{
@@ -1545,7 +1543,6 @@ namespace LANNOTRA
 
         public short SetFreqIndex( short freqIndex ){
             short err   = -1;
-            string id   = gIO.module.ID;
             CmdDebug cmd = new CmdDebug( "SetVW_FreqIndex" );
             
             err =  VWProtocol.SetVW_FreqIndex( gIO, ref cmd, freqIndex );
@@ -1554,7 +1551,6 @@ namespace LANNOTRA
 
         public short GetFreqIndex( ref short freqIndex ){
             short err   = -1;
-            string id   = gIO.module.ID;
             CmdDebug cmd = new CmdDebug( "GetVW_TriggerTime" );
 
             try{
@@ -1632,11 +1628,11 @@ namespace LANNOTRA
             // The module's value becomes the combo index directly, whatever err1 is, and a value
             // outside 0 to 4 makes the assignment throw. Trigger time below works the same way,
             // with a range of 0 to 15.
-            cboVWFreq.SelectedIndex = (int)freqIndex;
+            cboVWFreq.SelectedIndex = freqIndex;
             
             short triggerTime   = 0;
             err2 = GetTriggerTime( ref triggerTime );
-            cboVWTrigger.SelectedIndex = (int)triggerTime;
+            cboVWTrigger.SelectedIndex = triggerTime;
         }
 
         /// <summary>
@@ -1777,10 +1773,10 @@ namespace LANNOTRA
             // the configuration. A nonzero result stops any read in progress and closes the form.
             SetVWConfig();
             try {
-                byte SV_Flag = (byte)0x40;
-                short errSetting = (short)0;
+                byte SV_Flag = 0x40;
+                short errSetting = 0;
                 errSetting = ioConfig.UpdateModuleConfig( SV_Flag );
-                if( errSetting != (short)0 ){
+                if( errSetting != 0 ){
                     //close test
                     timer1.Enabled = false;
                     runFlag = false;
@@ -1917,7 +1913,6 @@ namespace LANNOTRA
             ArrayList texts = new ArrayList();
 
             //load control name and text
-            string tag = string.Empty;
             try{
                  // This collects name and text of top-level controls, and of the pages and
                  // controls one level inside each tab; deeper children are not visited. Combo
@@ -1940,7 +1935,7 @@ namespace LANNOTRA
                                 else if( sc is NumericUpDown ){  }
                                 else if( sc is ListBox ){  }
                                 else{
-                                    ctrlName = ((Control)sc).Name.ToString();
+                                    ctrlName = sc.Name;
                                     ctrlText = sc.Text;
                                     if ( ctrlText != "" && ctrlText != null ){
                                         {
@@ -1954,7 +1949,7 @@ namespace LANNOTRA
                     }
                     else if( c is ListBox ){}
                     else{
-                        ctrlName = ((Control)c).Name.ToString();
+                        ctrlName = c.Name;
                         ctrlText = c.Text;
                         if ( ctrlText != "" && ctrlText != null ){
                             {
@@ -1977,8 +1972,6 @@ namespace LANNOTRA
         private void LoadUILanguage(){
             ArrayList ctrls = new ArrayList();
             ArrayList texts = new ArrayList();
-
-            string tag = string.Empty;
 
             try{	
                 //Load language
