@@ -111,7 +111,7 @@ namespace LANNOTRA
         private System.Windows.Forms.Label lbTT2;
         private System.Windows.Forms.TextBox txtThermistor1;
         private System.Windows.Forms.Label lbTT1;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer readTimer;
         private System.Windows.Forms.Label lbms;
         private System.Windows.Forms.TextBox txtTimeout;
         private System.Windows.Forms.Label lbTimeout;
@@ -235,7 +235,7 @@ namespace LANNOTRA
             this.cboVWFreq = new System.Windows.Forms.ComboBox();
             this.lbFreqSelection = new System.Windows.Forms.Label();
             this.statusBar = new System.Windows.Forms.StatusBar();
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.readTimer = new System.Windows.Forms.Timer();
 
             ///////////////////////////////////////////////////////////////////////
 
@@ -1205,9 +1205,9 @@ namespace LANNOTRA
             this.statusBar.Size = new System.Drawing.Size(644, 24);
 
             //
-            // timer1
+            // readTimer
             //
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.readTimer.Tick += new System.EventHandler(this.readTimer_Tick);
 
 
             //
@@ -1667,8 +1667,8 @@ namespace LANNOTRA
                 // The first reading happens on the first tick, not at the click. Setting Interval
                 // here overrides the value btnSetting_Click stored, so reads always run at
                 // timerInterval + 50 ms.
-                timer1.Interval = timerInterval + 50;
-                timer1.Enabled = true;
+                readTimer.Interval = timerInterval + 50;
+                readTimer.Enabled = true;
                 BeginReadCh( selectChIndex );
             }
         }
@@ -1700,20 +1700,20 @@ namespace LANNOTRA
         /// tick, then RTD, thermistor and resistance. With the default 3000 ms plus 50, the four
         /// readings land about 3.05, 6.1, 9.15 and 12.2 seconds after the click.
         /// </summary>
-        private void timer1_Tick(object sender, System.EventArgs e){
+        private void readTimer_Tick(object sender, System.EventArgs e){
             float  freq = 0, rtd = 0, therm = 0, ohm = 0;
 
-            TextBox[] txtDev1 = new TextBox[] { txtFreq0, txtFreq1, txtFreq2, txtFreq3, 
+            TextBox[] txtFreqs = new TextBox[] { txtFreq0, txtFreq1, txtFreq2, txtFreq3, 
                                               txtFreq4, txtFreq5, txtFreq6, txtFreq7 };
 
-            TextBox[] txtDev2 = new TextBox[] { txtRTD0, txtRTD1, txtRTD2, txtRTD3, 
+            TextBox[] txtRTDs = new TextBox[] { txtRTD0, txtRTD1, txtRTD2, txtRTD3, 
                                               txtRTD4, txtRTD5, txtRTD6, txtRTD7 };
 
-            TextBox[] txtDev3 = new TextBox[] { txtThermistor0, txtThermistor1, txtThermistor2, txtThermistor3, 
+            TextBox[] txtThermistors = new TextBox[] { txtThermistor0, txtThermistor1, txtThermistor2, txtThermistor3, 
                                               txtThermistor4, txtThermistor5, txtThermistor6, txtThermistor7 };
 
 
-            TextBox[] txtDev4 = new TextBox[] { txtRegister0, txtRegister1, txtRegister2, txtRegister3, 
+            TextBox[] txtRegisters = new TextBox[] { txtRegister0, txtRegister1, txtRegister2, txtRegister3, 
                                               txtRegister4, txtRegister5, txtRegister6, txtRegister7 };
 
             // ReadVWSensor resets functionIndex to 0, and the value picks which of the four
@@ -1724,22 +1724,22 @@ namespace LANNOTRA
                     // selectChIndex is the 1-based channel from the button Tag, so CH1 writes
                     // element 0 and CH8 writes element 7. The returned error code is not checked,
                     // so the box shows whatever freq holds after the call.
-                    txtDev1[selectChIndex - 1].Text = Utility.Float2Str( freq, 4, 3 );
+                    txtFreqs[selectChIndex - 1].Text = Utility.Float2Str( freq, 4, 3 );
                     break;
 
                 case 1:
                     ReadBoard_Ch_RTD( boardIndex, selectChIndex, ref rtd );
-                    txtDev2[selectChIndex - 1].Text = Utility.Float2Str( rtd, 4, 3 );
+                    txtRTDs[selectChIndex - 1].Text = Utility.Float2Str( rtd, 4, 3 );
                     break;
 
                 case 2:
                     ReadBoard_Ch_Thermistor( boardIndex, selectChIndex, ref therm );
-                    txtDev3[selectChIndex - 1].Text = Utility.Float2Str( therm, 4, 3 );
+                    txtThermistors[selectChIndex - 1].Text = Utility.Float2Str( therm, 4, 3 );
                     break;
           
                 case 3:
                     ReadBoard_Ch_Registor( boardIndex, selectChIndex, ref ohm );
-                    txtDev4[selectChIndex - 1].Text = Utility.Float2Str( ohm, 4, 3 );
+                    txtRegisters[selectChIndex - 1].Text = Utility.Float2Str( ohm, 4, 3 );
                     break;
 
             }
@@ -1749,7 +1749,7 @@ namespace LANNOTRA
             // After the fourth reading the timer stops and all eight buttons come back, which ends
             // the sequence. A later click starts again at case 0.
             if( functionIndex > 3 ){
-                timer1.Enabled = false;
+                readTimer.Enabled = false;
                 EndReadCh();
             }
         }
@@ -1768,7 +1768,7 @@ namespace LANNOTRA
                 return;
             }
             timerInterval = interval;
-            timer1.Interval = timerInterval;
+            readTimer.Interval = timerInterval;
             // The trigger and frequency writes go first, then UpdateModuleConfig sends the rest of
             // the configuration. A nonzero result stops any read in progress and closes the form.
             SetVWConfig();
@@ -1778,7 +1778,7 @@ namespace LANNOTRA
                 errSetting = ioConfig.UpdateModuleConfig( SV_Flag );
                 if( errSetting != 0 ){
                     //close test
-                    timer1.Enabled = false;
+                    readTimer.Enabled = false;
                     runFlag = false;
                     base.Close();
                 }
@@ -1795,7 +1795,7 @@ namespace LANNOTRA
         #region UI_AO Function
 
         private void UI_VW_Closing(object sender, System.ComponentModel.CancelEventArgs e){
-            timer1.Enabled = false;
+            readTimer.Enabled = false;
             EventCenter.doConfigEvent -= new EventCenter.ConfigEventHandler( OnConfigEvent );
             EventCenter.ExceptionEvent -= new EventCenter.ExceptionHandler( OnExceptionMessage );
             EventCenter.ProtocolChangedEvent -= new EventCenter.ProtocolChangedHandler( OnProtocolChanged );
@@ -1838,7 +1838,7 @@ namespace LANNOTRA
         {
             // The timer is stopped before closing so no reading tick runs while the form closes;
             // UI_VW_Closing stops it as well.
-            timer1.Enabled = false;
+            readTimer.Enabled = false;
             base.Close();
         }
 
