@@ -1792,7 +1792,7 @@ namespace LANNOTRA
         }
         #endregion
 
-        #region UI_AO Function
+        #region Form and Button Events
 
         private void UI_VW_Closing(object sender, System.ComponentModel.CancelEventArgs e){
             readTimer.Enabled = false;
@@ -1844,7 +1844,7 @@ namespace LANNOTRA
 
         #endregion
 
-        #region TreeView selected Function
+        #region EventCenter Handlers and Language
         
         /// <summary>
         /// Event dispatcher from EventCenter class by delegation
