@@ -14,7 +14,7 @@ namespace LANNOTRA
                     case "--offline": io.isOffline = true; break;
                     case "--remote": io.isRemote = true; break;
                     case "--slot": io.slotLocate = int.Parse( args[++i] ); break;
-                    case "--debug": io.ifDebug = (byte)1; break;
+                    case "--debug": io.ifDebug = 1; break;
                     case "--language": Utility.UseLanguage = args[++i]; break;
                 }
             }

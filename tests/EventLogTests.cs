@@ -10,7 +10,7 @@ namespace LANNOTRA.Tests
     {
         private static Window DebugWindow( Board board ){
             CIO io = board.Connect();
-            io.ifDebug = (byte)1;
+            io.ifDebug = 1;
             return new Window( io, false );
         }
 

@@ -50,7 +50,7 @@ namespace LANNOTRA
         /// </summary>
         public int slotLocate = -1;
         public bool isOffline = false;
-        public byte ifDebug = (byte)0;
+        public byte ifDebug = 0;
 
         private NetworkStream stream;
 

@@ -24,8 +24,8 @@ namespace LANNOTRA
         private static Hashtable readings = new Hashtable();
         private static int triggerTime = 0;
         private static int freqIndex = 0;
-        private static byte typeCode = (byte)0x0F;
-        private static byte dataFormat = (byte)0x00;
+        private static byte typeCode = 0x0F;
+        private static byte dataFormat = 0x00;
 
         public static void Main( string[] args ){
             foreach( string line in File.ReadAllLines( args[1] ) ){
