@@ -13,8 +13,9 @@ namespace LANNOTRA.Tests
             try{
                 using( Board board = new Board() ){
                     using( Window w = new Window( board.Connect(), false ) ){}
-                    Assert.Contains( "btnExit=Exit", File.ReadAllLines( Path.Combine( dir, "VW8_English.txt" ) ) );
-                    Assert.Contains( "tbVW=VW Sensor Test", File.ReadAllLines( Path.Combine( dir, "VW8_English.txt" ) ) );
+                    string[] english = File.ReadAllLines( Path.Combine( dir, "VW8_English.txt" ) );
+                    Assert.Contains( "btnExit=Exit", english );
+                    Assert.Contains( "tbVW=VW Sensor Test", english );
                     Assert.Contains( "lbTypeCode=Type Code (hex)", File.ReadAllLines( Path.Combine( dir, "ConfigCtrl_English.txt" ) ) );
 
                     File.WriteAllLines( Path.Combine( dir, "VW8_English.txt" ), new string[]{ "btnExit=Quit" } );
